@@ -1,0 +1,235 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+
+public class AdsHandler
+{	
+	private static AdsHandler instance;
+	public int ShowAdCounter;
+	
+	public bool FirstTimeFlag = false;
+
+	#region INTENT VARIABLES FOR ANDROID
+
+	public string lcHeyzapAndAdmobScene;
+	public string lcCbAndLBIntstlScene;
+	public string lcLeadboltAlertScene;
+
+	public string lcIPAdmobBanner;
+	public string lcIPAdmobIntstl;
+	public string lcIPCbAppId;
+	public string lcIPCbSigId;
+	public string lcIPLbAlert;	
+	public string lcIPLbAudio;
+	public string lcIPLbIntstl;
+	public string lcIPFlurry;
+	
+	public string lcGPAdmobBanner;
+	public string lcGPAdmobIntstl;
+	public string lcGPCbAppId;
+	public string lcGPCbAppSig;
+	public string lcGPLbAlert;
+	public string lcGPLbIntstl;
+	public string lcGPLbAudio;
+	public string lcGPFlurry;
+
+	public string lcHeyzapPubId;
+
+	#endregion
+
+	private BannerView banner;
+	public InterstitialAd interstitial;
+
+	public bool FirstSceneAdsShuffle = false;
+	public bool FirstSceneAdsFlag = false;
+	public bool LastSceneAdsShuffle = false;
+	public bool LastSceneAdsFlag = false;
+
+	public bool HeyzapAdsFlag;
+	public bool AdmobAdsFlag = true;
+
+	public GoogleAnalyticsV3 lcGoogleAnalytics;
+
+	public  AndroidJavaClass adTest;
+	public  AndroidJavaObject _adTestObj;
+	public  AndroidJavaObject obj;
+	
+	AdsHandler(){}
+	
+	#region REFERENCES
+
+	public static AdsHandler Instance
+	{
+		get
+		{
+			if (instance==null)
+			{
+				instance = new AdsHandler();
+			}
+			
+			return instance;
+		}
+	}
+	#endregion 
+
+	#region Monobehavior methods
+
+	void Start () 
+	{		
+	
+	}
+	
+	void Update () 
+	{
+	
+	}
+	
+	#endregion 
+
+	#region Methods for default ads calling
+
+	public void InitializeAds()
+	{
+		InitialzieHeyzap();
+		InitializeChartboost();
+		InitializeAdmobBanner();
+		InitializeAdmobInterstitial();
+	
+		loadAndroidNative();
+	}
+
+	#endregion 
+
+	#region Methods for Heyzap
+
+	void InitialzieHeyzap()
+	{
+	}
+	
+	public void ShowHeyzApp()
+	{
+	}
+
+	#endregion 
+
+	#region Methods for Chartboost
+
+	void InitializeChartboost()
+	{
+	}
+
+	public void ShowChartboost()
+	{
+	}
+	
+	#endregion 
+
+#region Methods for Admob
+
+	#region Methods for Banner Ads
+
+	public void InitializeAdmobBanner()
+	{	
+	}
+
+	#endregion 
+
+	#region Methods for Interstitial Ads
+
+	public void InitializeAdmobInterstitial()
+	{	
+	}
+	
+	public void ShowAdmobInterstitial()
+	{
+	}
+
+	void createAdRequest ()
+	{
+	}
+
+	#endregion 
+
+	#region Methods for Show & Hide
+
+	public void VisibleAdmob()
+	{
+	}
+
+	public void HideAdmob()
+	{
+	}
+	
+	#endregion 
+
+#endregion	
+
+	#region Methods for Flurry
+
+	void InitializeFlurry()
+	{
+	}
+
+	#endregion 
+
+	#region Methods for Leadbolt
+
+	public void ShowLeadboltAlert()
+	{
+	}
+
+	public void ShowLeadboltInterstitial()
+	{
+	}
+
+	public void CheckInstalledApp(string AppPackage)
+	{
+		loadAndroidNative();
+		obj.Call("CheckInstalledApp",AppPackage);
+	}	
+	
+	public void loadAndroidNative()
+	{
+		Debug.Log("LOAD ECLIPSE JAR FILE");
+		adTest = new AndroidJavaClass("com.plum.androidlib.AdsClass");
+		_adTestObj = adTest.CallStatic<AndroidJavaObject>("instance");
+		obj = adTest.GetStatic<AndroidJavaObject> ("_instance"); 
+		
+	}
+	
+	#endregion 
+
+	#region Methods for Google Analytics
+
+	public void StartGoogleAnalyticSession()
+	{
+	}
+	
+	public void EndGoogleAnalyticSession()
+	{
+	}
+	
+	public void LogScreenGoogleAnalytic(string screenName)
+	{
+	}
+	
+	public void LogEventGoogleAnalytic(string eventName)
+	{
+	}
+
+	#endregion 
+
+	public void LoadPlumMoreFun()
+	{
+		Application.OpenURL("https://play.google.com/store/apps/developer?id=Sample+Developer");
+	}
+	
+	public void LoadZalvozoMoreFun()
+	{
+		Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Publisher");
+	}
+	
+	public void LoadBrivabexMoreFun()
+	{
+		Application.OpenURL("https://play.google.com/store/apps/developer?id=Demo+Publisher");
+	}
+}
