@@ -1,8 +1,5 @@
 using UnityEngine;
 using System;
-using Assets.Script;
-using Assets.Script.display;
-using Assets.Script.display.transition;
 
 public class Dialogbtn : MonoBehaviour
 {

@@ -342,7 +342,7 @@ public class toppingsDialogScene : MonoBehaviour {
 			tk2dSprite spriteImage = gm.AddComponent<tk2dSprite> ();
 			
 			// Dialogbtn has been used to call event of dialog box
-			Dialogbtn btnScriptAdd = (Dialogbtn) gm.AddComponent ("Dialogbtn");
+			btnScriptAdd = (Dialogbtn) gm.AddComponent ("Dialogbtn");
 			// i is 1-based, is passed back to clickOnItem as num, and builds the same prefs keys.
 			btnScriptAdd.nameOfParent=i;
 			
