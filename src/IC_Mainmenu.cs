@@ -85,6 +85,7 @@ public class IC_Mainmenu : MonoBehaviour
 		}
 		public void storeBtnPressed(){
 			GSSdk.Instance.LogScreen("store button pressed");
+			Application.LoadLevel(10);
 		}
 		public void removeAdBtnPressed(){
 		}

@@ -77,6 +77,6 @@ public class RandomParticles : MonoBehaviour {
 	}
 	
 	public static void tools2Enabled(){
-		GameObject.Find("tools").transform.position = new Vector2(2.34f,-0.22f);
+		GameObject.Find("tools2").transform.position = new Vector2(2.34f,-0.22f);
 	}
 }

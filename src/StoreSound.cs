@@ -17,7 +17,7 @@ public class StoreSound : MonoBehaviour
 						BgSound = GameObject.Find ("sound");
 						sprBlink = GameObject.Find ("sprStars");
 						AdsHandler.Instance.loadAndroidNative();
-						if (PlayerPrefsX.GetBool ("REMOVEADS_LOCKED", true)) {
+						if (PlayerPrefsX.GetBool ("REMOVEAD_LOCKED", true)) {
 								if (!isToggle) {
 										AdsHandler.Instance.ShowLeadboltInterstitial ();
 										isToggle = true;

@@ -188,7 +188,7 @@ namespace UnityEngine
 
 		internal static Type TypeNamed (string className)
 		{
-			Type type = AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (className)).FirstOrDefault (t => t != null && typeof(Component).IsAssignableFrom (t));
+			Type type = AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (className) ?? a.GetType ("UnityEngine." + className)).FirstOrDefault (t => t != null && typeof(Component).IsAssignableFrom (t));
 			if (type == null)
 				throw new ArgumentException ("no component class " + className);
 			return type;

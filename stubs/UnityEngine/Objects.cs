@@ -75,7 +75,7 @@ namespace UnityEngine
 		public T AddComponent<T> () where T : Component { return (T)AddComponent (typeof(T)); }
 		public Component AddComponent (string className) { return AddComponent (Engine.TypeNamed (className)); }
 
-		internal Component AddComponent (Type type)
+		public Component AddComponent (Type type)
 		{
 			foreach (RequireComponent r in type.GetCustomAttributes (typeof(RequireComponent), true))
 				if (Get (r.type) == null)
