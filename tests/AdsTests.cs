@@ -1,0 +1,85 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>The ads controller, the cross-promotion panel and the analytics session.</summary>
+public class AdsTests : GameTest
+{
+	static AdsHandler Ads { get { return AdsHandler.Instance; } }
+
+	static void Visit (int level)
+	{
+		Start (level, "add ads AdsController", "set ads AdsController.CbAndLBIntstlScene IC_Mainmenu", "set ads AdsController.HeyzapAndAdmobScene FinalScene",
+			"set ads AdsController.LeadboltAlertScene IC_SelectionScene");
+	}
+
+	[Fact]
+	public void AdsControllerInitialisesOnceAndAlternatesOnItsScenes ()
+	{
+		bool[][] firstScene = { new[] { true, false }, new[] { true, true }, new[] { false, false }, new[] { true, false } };
+		foreach (bool[] flags in firstScene) {
+			Visit (1);
+			Assert.Equal (flags, new[] { Ads.FirstSceneAdsFlag, Ads.FirstSceneAdsShuffle });
+		}
+		Assert.True (Ads.FirstTimeFlag);
+		Assert.Equal (1, Count ("LOAD ECLIPSE JAR FILE"));
+		Assert.DoesNotContain ("Error: Please add scene names", Output);
+		foreach (bool[] flags in firstScene) {
+			Visit (9);
+			Assert.Equal (flags, new[] { Ads.LastSceneAdsFlag, Ads.LastSceneAdsShuffle });
+		}
+		Visit (2);
+		Assert.Equal (new[] { true, false, true, false }, new[] { Ads.FirstSceneAdsFlag, Ads.FirstSceneAdsShuffle, Ads.LastSceneAdsFlag, Ads.LastSceneAdsShuffle });
+		Start (1, "add ads AdsController");
+		Assert.Contains ("Error: Please add scene names", Output);
+	}
+
+	[Fact]
+	public void ManualAdCallsAlternate ()
+	{
+		bool[][] steps = { new[] { true, false }, new[] { true, true }, new[] { false, false } };
+		foreach (bool[] flags in steps) {
+			AdsController.showChartboostAndLeadboltManually ();
+			AdsController.showAdmobAndHeyzapManually ();
+			Assert.Equal (flags, new[] { Ads.FirstSceneAdsFlag, Ads.FirstSceneAdsShuffle });
+			Assert.Equal (flags, new[] { Ads.LastSceneAdsFlag, Ads.LastSceneAdsShuffle });
+		}
+		AdsController.ShowHeyzapManually ();
+		AdsController.ShowAdmobManullay ();
+		Assert.Equal (new[] { true, false }, new[] { Ads.HeyzapAdsFlag, Ads.AdmobAdsFlag });
+		AdsController.ShowHeyzapManually ();
+		AdsController.ShowAdmobManullay ();
+		Assert.Equal (new[] { false, true }, new[] { Ads.HeyzapAdsFlag, Ads.AdmobAdsFlag });
+		Assert.Contains ("SHOW HEYZAP", Output);
+		Assert.Contains ("SHOW ADMOB INTERSTITIAL", Output);
+	}
+
+	[Fact]
+	public void PromotionShowsTheFirstAppNotInstalledAndOpensItsPage ()
+	{
+		Start (11, "add promo AdsScript");
+		Assert.Contains ("android: com.plum.androidlib.AdsClass.CheckInstalledApp(com.example.wrist.surgery)", Output);
+		Do ("send promo ShowAd eclipse");
+		Assert.Contains ("CheckInstalledApp(com.example.manicure.nailsalons)", Output);
+		Do ("send promo AppInstalledTest false", "wait 1.1");
+		AssertAt (0, -1.437738f, "AdSecond");
+		Assert.Null (Obj ("AdFirst"));
+		Do ("click AdSecond AdClicked 2", "wait 1.1");
+		Assert.Contains ("open https://play.google.com/store/apps/details?id=com.example.manicure.nailsalons", Output);
+		AssertAt (0, -22, "AdSecond");
+		Do ("send promo ShowAd eclipse", "send promo ShowAd eclipse");
+		Assert.Contains ("CheckInstalledApp(com.example.nose.spa)", Output);
+		Assert.Equal (3, Count ("CheckInstalledApp("));
+	}
+
+	[Fact]
+	public void AnalyticsSessionLogsEvery300FramesAndEndsWhenDestroyed ()
+	{
+		Start (11, "add analytics main");
+		Assert.Contains ("Flurry: session started", Output);
+		Do ("wait 20");
+		Assert.Equal (2, Count ("Flurry: event test update"));
+		Assert.DoesNotContain ("Flurry: session ended", Output);
+		Do ("load 11");
+		Assert.Contains ("Flurry: session ended", Output);
+	}
+}
