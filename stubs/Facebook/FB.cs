@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace Facebook
 {
-	public enum HttpMethod { GET, POST, DELETE }
+	public enum HttpMethod { POST }
 }
 
 public class FBResult

@@ -29,16 +29,14 @@ namespace Soomla.Store
 
 	public class MarketItem
 	{
-		public enum Consumable { NONCONSUMABLE, CONSUMABLE }
+		public enum Consumable { NONCONSUMABLE }
 
-		public MarketItem (string productId, Consumable consumable, double price) { ProductId = productId; }
-		public string ProductId { get; }
+		public MarketItem (string productId, Consumable consumable, double price) { }
 	}
 
 	public class PurchaseWithMarket
 	{
-		public PurchaseWithMarket (MarketItem marketItem) { MarketItem = marketItem; }
-		public MarketItem MarketItem { get; }
+		public PurchaseWithMarket (MarketItem marketItem) { }
 	}
 
 	public class PurchasableVirtualItem
