@@ -52,7 +52,7 @@ public static class Player
 	/// <summary>A scene object by name, active or not; where there is none, the scene's placeholder.</summary>
 	static GameObject Obj (string name)
 	{
-		return Engine.Find (name, true) ?? GameObject.Find (name);
+		return Engine.Find (name, true) ?? new GameObject (name);
 	}
 
 	static Vector3 Point (string x, string y)
@@ -148,7 +148,7 @@ public static class Player
 		string[] parts = member.Split ('.');
 		if (parts.Length != 2)
 			throw new ArgumentException ("unknown member " + member);
-		object owner = parts [0] == "transform" ? go.transform : go.Get (Engine.TypeNamed (parts [0])) ?? go.AddComponent (Engine.TypeNamed (parts [0]));
+		object owner = parts [0] == "transform" ? go.transform : go.GetComponent (Engine.TypeNamed (parts [0]));
 		MemberInfo field = owner.GetType ().GetMember (parts [1], BindingFlags.Public | BindingFlags.Instance).FirstOrDefault (m => m is FieldInfo || m is PropertyInfo p && p.CanWrite);
 		if (field == null)
 			throw new ArgumentException ("unknown member " + member);

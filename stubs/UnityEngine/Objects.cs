@@ -95,7 +95,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>The T it holds, or a blank placeholder T added to it.</summary>
-		public T GetComponent<T> () where T : Component { return (T)(Get (typeof(T)) ?? AddComponent (typeof(T))); }
+		public T GetComponent<T> () where T : Component { return (T)GetComponent (typeof(T)); }
+		internal Component GetComponent (Type type) { return Get (type) ?? AddComponent (type); }
 
 		public Renderer renderer { get { return GetComponent<Renderer> (); } }
 		public AudioSource audio { get { return GetComponent<AudioSource> (); } }
