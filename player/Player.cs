@@ -7,7 +7,7 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
-/// <summary>Each level's scene: the scripts that run its screen, each on a GameObject named after its class.</summary>
+/// <summary>Each level's scene: the scripts that run its screen, each on a GameObject named after its class, and what they rely on.</summary>
 public static class Levels
 {
 	public static readonly Type[][] Scripts = {
@@ -24,13 +24,40 @@ public static class Levels
 		new[] { typeof(SSTouchScript), typeof(StoreSound) },
 	};
 
-	/// <summary>Fills level n and gives its name, the name of its first script.</summary>
+	static readonly string[] Flavours = { "choclate", "banana", "mango", "orange", "grapes", "strawberry" };
+	static readonly string[] Toppings = { "bunty", "cookie", "fruit", "syrup", "face" };
+	static readonly string[] Tools = { "Btn_Home", "Btn_replay", "Btn_camera", "Btn_facebook" };
+	const string RatingOffScreen = "set RatingDialog transform.position -16,0";
+
+	/// <summary>What else each level's scene holds for its scripts, as the player's own add and set lines.</summary>
+	public static readonly string[][] Scenes = {
+		new[] { "add LockInApps LockInApps", "add SoomlaFoo SoomlaFoo", "set SoomlaFoo SoomlaFoo.purchaseIDs noads,waffles,addons,flavours" },
+		new[] { "add RatingDialog Rating", RatingOffScreen },
+		new string[0],
+		Flavours.Select (f => "add Flavours/" + f + " tk2dButton").ToArray (),
+		new[] { "add egg Drag", "set egg tag egg", "set egg transform.position -3,1.5", "add bowl EggWorking", "set MilkBottleBtn tag milk",
+			"set MilkBottleBtn transform.position 2.576828,1.223755", "set IcecreamPowderBtn tag powder", "set IcecreamPowderBtn transform.position 3.832694,0.8828773",
+			"set mixer tag mixer", "set mixer transform.position -2.943385,-0.08863045" },
+		new[] { "add buntyBowl Bunties", "set buntyBowl transform.position -3.25,0", "add tofeesBowl tofees", "set tofeesBowl transform.position 3.08,0",
+			"set bunty tag bunties", "set bunty transform.position 0,10", "set tofee tag tofees", "set tofee transform.position 0,10",
+			"set minigame minigame.candies bunty,tofee", "set progressBar transform.localScale 1,0", "set nextBtn tk2dButton.enabled false" },
+		new[] { "add IceCube Drag", "set IceCube transform.position -2,-2.5", "add spoon/flavorInSpoon tk2dSprite", "set spoon transform.position -4,1",
+			"add flavorInBowl BoxCollider", "set flavorInBowl transform.position -1.5,2", "set machine transform.position 1.871423,-0.5625278" },
+		new string[0],
+		new[] { "add cookieObj itemsDrag", "add fruitObj itemsDrag" }.Concat (from t in Toppings from n in Enumerable.Range (1, 4) select "set " + t + n + " tag " + n).ToArray (),
+		new[] { "add RatingDialog Rating", RatingOffScreen, "set FSCMainScript FSCMainScript.btn btn" }.Concat (Tools.Select (b => "add buttons/" + b + " tk2dButton")).ToArray (),
+		new string[0],
+	};
+
+	/// <summary>Fills level n with its scripts and its scene, and gives its name, the name of its first script.</summary>
 	public static string Fill (int n)
 	{
 		if (n < 0 || n >= Scripts.Length)
 			return string.Empty;
 		foreach (Type script in Scripts [n])
 			new GameObject (script.Name).AddComponent (script);
+		foreach (string line in Scenes [n])
+			Player.Execute (line);
 		return Scripts [n] [0].Name;
 	}
 }

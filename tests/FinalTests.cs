@@ -103,13 +103,13 @@ public class FinalTests : GameTest
 	[Fact]
 	public void FinalSlidesTheSceneAddsMasksInsideThePlateAndLeavesByEventHandler ()
 	{
-		Start (9, "set FSCMainScript FSCMainScript.btn shareBtn");
-		Do ("send FSCMainScript onBtn", "wait 1");
-		Assert.False (Obj ("shareBtn").activeSelf);
+		Start (9);
+		Do ("click btn onBtn", "wait 1");
+		Assert.False (Obj ("btn").activeSelf);
 		AssertAt (-1.39f, 0, "FinalSceneObject");
 		Do ("wait 5");
 		AssertAt (0, 0, "FinalSceneObject");
-		Assert.True (Obj ("shareBtn").activeSelf);
+		Assert.True (Obj ("btn").activeSelf);
 
 		FSCMainScript script = Part<FSCMainScript> ("FSCMainScript");
 		script.AddMask (0, 0);

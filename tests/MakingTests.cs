@@ -6,7 +6,6 @@ using Xunit;
 public class MakingTests : GameTest
 {
 	static readonly string[] Flavours = { "choclate", "banana", "mango", "orange", "grapes", "strawberry" };
-	static readonly string[] FlavourButtons = Flavours.Select (f => "add Flavours/" + f + " tk2dButton").ToArray ();
 
 	[Fact]
 	public void SelectionZoomsIntoTheFlavourScreen ()
@@ -27,7 +26,7 @@ public class MakingTests : GameTest
 	[Fact]
 	public void FlavoursWaitForTheCabinetsThenPickTheFlavour ()
 	{
-		Start (3, FlavourButtons);
+		Start (3);
 		Do ("wait 3");
 		Assert.All (Flavours, f => Assert.False (Enabled (f)));
 		Do ("wait 1.2");
@@ -35,7 +34,7 @@ public class MakingTests : GameTest
 		Do ("click mango flavorBtnPressed 2");
 		Assert.Equal (2, GM.selectedFlavor);
 		Assert.Equal (4, Level);
-		Start (3, FlavourButtons);
+		Start (3);
 		Do ("click backBtn backBtnPressed");
 		Assert.Equal (2, Level);
 	}
@@ -44,7 +43,7 @@ public class MakingTests : GameTest
 	public void IngredientsGoInOrderAndTheMixerMixes ()
 	{
 		GM.selectedFlavor = 2;
-		Start (4, "add egg Drag", "set egg tag egg", "set MilkBottleBtn tag milk", "set IcecreamPowderBtn tag powder", "add bowl EggWorking");
+		Start (4);
 		Assert.Equal ("flavor2", SpriteName ("flavor"));
 		Assert.Equal ("2Mix1", SpriteName ("mixFlavour"));
 		Assert.False (Enabled ("nextBtn"));
@@ -80,13 +79,12 @@ public class MakingTests : GameTest
 	[Fact]
 	public void MiniGameCatchesCandiesUntilTheBarIsFull ()
 	{
-		Start (5, "set bunty tag bunties", "set tofee tag tofees", "set minigame minigame.candies bunty", "set minigame transform.position 1,0",
-			"set progressBar transform.localScale 1,0", "add buntyBowl Bunties");
+		Start (5);
 		Assert.False (Enabled ("buntyBtn") || Enabled ("tofeesBtn") || Enabled ("backBtn"));
 		Do ("wait 2.1");
 		Assert.True (Enabled ("buntyBtn") && Enabled ("tofeesBtn") && Enabled ("backBtn"));
 		Do ("wait 2");
-		AssertAt (1, 3.66f, "bunty(Clone)");
+		Assert.Contains (new Vector3 (0, 3.66f), Engine.objects.Where (o => o.name.EndsWith ("(Clone)")).Select (o => o.transform.position));
 		Do ("click buntyBtn buntiesBowlPressed");
 		Assert.False (Enabled ("buntyBtn"));
 		Do ("wait 0.4");
@@ -94,9 +92,9 @@ public class MakingTests : GameTest
 		Do ("wait 1.2");
 		AssertAt (-3.25f, 0, "buntyBowl");
 		Assert.True (Enabled ("buntyBtn"));
-		Do ("collide buntyBowl bunty(Clone)", "wait 0.4");
+		Do ("collide buntyBowl bunty", "wait 0.4");
 		Assert.Equal (0.03f, Obj ("progressBar").transform.localScale.y, 3);
-		Assert.Equal (Obj ("buntyBowl").transform, Obj ("bunty(Clone)").transform.parent);
+		Assert.Equal (Obj ("buntyBowl").transform, Obj ("bunty").transform.parent);
 		Do ("collide buntyBowl tofee", "wait 0.4");
 		Assert.Equal (0, Obj ("progressBar").transform.localScale.y, 3);
 		Assert.Null (Obj ("tofee"));
@@ -115,20 +113,21 @@ public class MakingTests : GameTest
 	public void MachineTakesIceThenFlavourThenRunsItsAnimation ()
 	{
 		GM.selectedFlavor = 2;
-		Start (6, "set IceCube transform.position 4,0", "add IceCube Drag", "add spoon/flavorInSpoon tk2dSprite", "set spoon transform.position -4,0",
-			"set flavorInBowl transform.position -2,0");
+		Start (6);
+		Do ("wait 1");
 		Assert.Equal ("flavor2", SpriteName ("flavorInBowl"));
 		Assert.Equal ("spoonFlavor2", SpriteName ("flavorInSpoon"));
 		Assert.Equal ("2Animation5", SpriteName ("flavourAnim"));
 		Assert.False (Enabled ("machineBtn") || Enabled ("nextBtn"));
 		Assert.Null (Part<Drag> ("spoon"));
-		Do ("drag IceCube 0 0");
+		Assert.Equal (0, Alpha ("IceCubeinJug"));
+		Do ("drag IceCube 1.8 -0.5");
 		Assert.Equal (1, Alpha ("IceCubeinJug"));
 		Assert.NotNull (Part<Drag> ("spoon"));
-		Do ("wait 1", "drag spoon -2 0");
+		Do ("wait 1", "drag spoon -1.5 2");
 		Assert.Equal (1, Alpha ("flavorInSpoon"));
 		Assert.False (Enabled ("machineBtn"));
-		Do ("wait 1", "drag spoon 0 0", "wait 2");
+		Do ("wait 1", "drag spoon 1.8 -0.5", "wait 2");
 		Assert.Equal (0, Alpha ("spoon"));
 		Assert.Equal (1, Alpha ("machineFlavor"));
 		Assert.True (Enabled ("machineBtn"));
@@ -172,21 +171,20 @@ public class MakingTests : GameTest
 	{
 		GM.selectedFlavor = 2;
 		GM.SelectedCone = 3;
-		Start (8, "set buntyBtn tag 1", "set cookieBtn tag 2", "set fruitBtn tag 3", "set syrupBtn tag 4", "set faceBtn tag 5",
-			"add cookieObj itemsDrag", "add fruitObj itemsDrag");
+		Start (8);
 		Assert.Equal (8, GM.sceneNo);
 		Assert.Equal ("2Anim4", SpriteName ("iceCreamFlavor"));
 		Assert.Equal ("cone3", SpriteName ("iceCreamCover"));
 		Assert.Equal (0, Alpha ("buntyObj"));
-		Do ("click buntyBtn buntyBtnPressed", "click cookieBtn cookieBtnPressed", "click fruitBtn fruitBtnPressed", "click syrupBtn choclateBtnPressed");
+		Do ("click bunty1 buntyBtnPressed", "click cookie2 cookieBtnPressed", "click fruit3 fruitBtnPressed", "click syrup4 choclateBtnPressed");
 		Assert.Equal (new[] { "bunty1", "cookie2", "fruit3", "syrup4" }, new[] { "buntyObj", "cookieObj", "fruitObj", "choclateObj" }.Select (SpriteName));
 		Assert.True (GM.isbuntySelected && GM.iscookieSelected && GM.isfruitSelected && GM.ischoclateSelected);
 		Assert.Equal (new[] { "1", "2", "3", "4" }, new[] { GM.buntySelectedno, GM.cookieSelectedno, GM.fruitSelectedno, GM.choclateSelectedno });
 		Assert.Equal (1, Alpha ("choclateObj"));
 		Assert.False (Enabled ("nextBtn"));
-		Do ("click faceBtn faceBtnPressed");
-		Assert.Equal ("face5", SpriteName ("faceObj"));
-		Assert.Equal ("5", GM.faceSelectedno);
+		Do ("click face4 faceBtnPressed");
+		Assert.Equal ("face4", SpriteName ("faceObj"));
+		Assert.Equal ("4", GM.faceSelectedno);
 		Assert.True (Enabled ("nextBtn"));
 		Do ("drag cookieObj 1 2", "drag fruitObj -1 0.5");
 		AssertAt (1, 2, "cookieObj");

@@ -33,17 +33,17 @@ public class MenuTests : GameTest
 	[Fact]
 	public void RatingDialogSlidesInOnALaterVisitUntilRated ()
 	{
-		Start (1, "set RatingDialog transform.position 9,0");
+		Start (1);
 		Do ("wait 2.5");
-		AssertAt (9, 0, "RatingDialog");
+		AssertAt (-16, 0, "RatingDialog");
 		Assert.True (PlayerPrefsX.GetBool ("isRatingFirstTime"));
-		Start (1, "set RatingDialog transform.position 9,0");
+		Start (1);
 		Do ("wait 2.5");
 		AssertAt (0, 0, "RatingDialog");
 		PlayerPrefsX.SetBool ("RatingDialogs", true);
-		Start (1, "set RatingDialog transform.position 9,0");
+		Start (1);
 		Do ("wait 2.5");
-		AssertAt (9, 0, "RatingDialog");
+		AssertAt (-16, 0, "RatingDialog");
 	}
 
 	[Fact]
@@ -96,8 +96,9 @@ public class MenuTests : GameTest
 	[Fact]
 	public void RatingStoresTheRatingMailsFeedbackAndCloses ()
 	{
-		Start (1, "add RatingDialog Rating");
-		Do ("click rateBtn rateUs", "wait 0.6");
+		PlayerPrefsX.SetBool ("isRatingFirstTime", true);
+		Start (1);
+		Do ("wait 2.5", "click rateBtn rateUs", "wait 0.6");
 		Assert.True (PlayerPrefsX.GetBool ("RatingDialogs"));
 		Assert.True (PlayerPrefs.HasKey ("RatingDate"));
 		Assert.Contains ("open https://play.google.com/store/apps/details?id=", Output);

@@ -9,7 +9,6 @@ using Xunit;
 public class StoreTests : GameTest
 {
 	static readonly string[] Keys = { "REMOVEAD_LOCKED", "WAFFLES_LOCKED", "ADSON_LOCKED", "FLAVORS_LOCKED" };
-	const string Ids = "set store SoomlaFoo.purchaseIDs noads,waffles,addons,flavours";
 
 	static bool InterstitialShown ()
 	{
@@ -19,7 +18,8 @@ public class StoreTests : GameTest
 	[Fact]
 	public void StoreAsksForEachGoodAndUnlocksNothingUnpaid ()
 	{
-		Start (10, "add store SoomlaFoo", Ids);
+		Start (0);
+		Start (10);
 		Do ("click buyAds Buy_remove_Ads_ButtonClick", "click buyWaffle Buy_waffle_ButtonClick", "click buyAdson Buy_adson_ButtonClick", "click buyFlavours Buy_flavours_ButtonClick");
 		foreach (string id in new[] { "noads", "waffles", "addons", "flavours" }) {
 			Assert.Contains ("OnMarketPurchaseStarted: " + id, Output);
@@ -57,7 +57,7 @@ public class StoreTests : GameTest
 	[Fact]
 	public void PaidPurchaseUnlocksItsOwnItem ()
 	{
-		Start (11, "add store LockInApps", "add store SoomlaFoo", Ids);
+		Start (0);
 		Assert.Equal (new[] { "noads", "waffles", "addons", "flavours" }, SoomlaStore.goods.Select (g => g.ItemId));
 		GSSdk.Instance.ShowBanner ();
 		for (int i = 0; i < Keys.Length; i++) {
@@ -70,10 +70,10 @@ public class StoreTests : GameTest
 	[Fact]
 	public void FirstRunLocksThePurchasesAndALaterStartKeepsAnUnlock ()
 	{
-		Start (11, "add app LockInApps");
+		Start (0);
 		Assert.All (Keys, k => Assert.True (PlayerPrefsX.GetBool (k)));
 		PlayerPrefsX.SetBool ("WAFFLES_LOCKED", false);
-		Start (11, "add app LockInApps");
+		Start (0);
 		Assert.False (Locked ("WAFFLES_LOCKED"));
 		Assert.True (PlayerPrefsX.GetBool ("REMOVEAD_LOCKED"));
 	}
