@@ -203,10 +203,10 @@ public static class Player
 		return Convert.ChangeType (value, type, Invariant);
 	}
 
-	/// <summary>A press of the object's tk2d button: when it is enabled, the message goes to the scene's scripts.</summary>
+	/// <summary>A press of the object's tk2d button: when it is enabled and shown, the message goes to the scene's scripts.</summary>
 	static void Click (GameObject go, string message, object number)
 	{
-		if (!go.GetComponent<tk2dButton> ().enabled) {
+		if (!go.activeInHierarchy || !go.GetComponent<tk2dButton> ().enabled) {
 			Console.WriteLine (go.name + "'s button is disabled");
 			Engine.Frame ();
 			return;
@@ -243,6 +243,6 @@ public static class Player
 		Console.WriteLine (name + ": position " + go.transform.position + " scale " + go.transform.localScale + " active " + go.activeSelf
 			+ (r == null ? string.Empty : " renderer " + (r.enabled ? "on" : "off") + " order " + r.sortingOrder)
 			+ (s == null ? string.Empty : " sprite " + (s.spriteName ?? "-") + " " + s.color)
-			+ (b == null ? string.Empty : " button " + (b.enabled ? "enabled" : "disabled")));
+			+ (b == null ? string.Empty : " button " + (b.enabled ? "enabled" : "disabled")) + " rotation " + go.transform.rotation.eulerAngles);
 	}
 }

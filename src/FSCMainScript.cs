@@ -74,8 +74,11 @@ public class FSCMainScript : MonoBehaviour
 
     void Update()
     {
-		
-		
+        if (Input.GetMouseButtonDown(0))
+        {
+            Vector3 point = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            AddMask(point.x, point.y);
+        }
     }
 
     public void FacebookButtonUp()

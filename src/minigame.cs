@@ -11,6 +11,7 @@ public class minigame : MonoBehaviour {
 	void Start () 
     {
         isGameStarted = false;
+        GameManager.Instance.progressBarInc = 0;
 
         iTween.MoveTo(GameObject.Find("addOnTitle"), iTween.Hash("y", 1.256752f, "easeType", iTween.EaseType.easeInOutElastic,  "time",2f, "onComplete", "adOnCompleted","islocal",true,  "oncompletetarget", transform.gameObject ));
 
@@ -96,6 +97,7 @@ public class minigame : MonoBehaviour {
 
     void backBtnPressed()
     {
+        Time.timeScale = 1;
         GameObject.Find("button Click").audio.Play();
 
         Application.LoadLevel(4);

@@ -75,6 +75,8 @@ public class FinalTests : GameTest
 		Start (9);
 		Do ("click Btn_camera CaptureButtonUp");
 		Assert.False (Obj ("buttons").activeSelf);
+		Do ("click Btn_Home homeBtnPressed");
+		Assert.Equal (9, Level);
 		Assert.Contains ("android: com.plum.androidlib.AdsClass.showProgressDialog()", Output);
 		byte[] png = File.ReadAllBytes (file);
 		Assert.Equal (new byte[] { 137, 80, 78, 71 }, png.Take (4));
@@ -111,10 +113,8 @@ public class FinalTests : GameTest
 		AssertAt (0, 0, "FinalSceneObject");
 		Assert.True (Obj ("btn").activeSelf);
 
-		FSCMainScript script = Part<FSCMainScript> ("FSCMainScript");
-		script.AddMask (0, 0);
-		script.AddMask (1, 1);
-		Assert.Equal (2, Engine.objects.Count (o => o.name == "DepthMask(Clone)"));
+		Do ("tap 0 0", "tap 1 1", "tap 3 0");
+		Assert.Equal (new[] { new Vector3 (0, 0), new Vector3 (1, 1) }, Engine.objects.Where (o => o.name == "DepthMask(Clone)").Select (o => o.transform.position));
 		Assert.Equal (1, Count ("sound: EatSound"));
 
 		Object.DontDestroyOnLoad (GameObject.Find ("bgSound"));

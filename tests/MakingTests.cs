@@ -98,14 +98,17 @@ public class MakingTests : GameTest
 		Do ("collide buntyBowl tofee", "wait 0.4");
 		Assert.Equal (0, Obj ("progressBar").transform.localScale.y, 3);
 		Assert.Null (Obj ("tofee"));
-		Do ("set progressBar transform.localScale 1,0.74", "collide buntyBowl bunty");
+		Do ("collide buntyBowl bunty", "wait 0.4", "set progressBar transform.localScale 1,0.74", "collide buntyBowl bunty");
 		Assert.Equal (0, Time.timeScale);
 		Assert.True (Enabled ("nextBtn"));
 		Do ("click nextBtn nextBtnPressed");
 		Assert.Equal (1, Time.timeScale);
 		Assert.Equal (6, Level);
 		Start (5);
-		Do ("wait 2.1", "click backBtn backBtnPressed");
+		Do ("wait 2.1", "collide buntyBowl bunty", "wait 0.4");
+		Assert.Equal (0.03f, Obj ("progressBar").transform.localScale.y, 3);
+		Do ("set progressBar transform.localScale 1,0.74", "collide buntyBowl bunty", "click backBtn backBtnPressed");
+		Assert.Equal (1, Time.timeScale);
 		Assert.Equal (4, Level);
 	}
 

@@ -25,7 +25,8 @@ public class tk2dSprite : MonoBehaviour
 	tk2dSpriteCollectionData collection;
 
 	public Color color = new Color (1, 1, 1, 1);
-	public int spriteId;
+	/// <summary>-1 until a sprite is set: a sprite never set has no name.</summary>
+	public int spriteId = -1;
 	public Vector3 scale = Vector3.one;
 
 	/// <summary>Where none is set, a blank collection.</summary>
