@@ -103,10 +103,14 @@ public class AdsHandler
 
 	void InitialzieHeyzap()
 	{
+		loadAndroidNative();
+		obj.Call("InitialzieHeyzap",lcHeyzapPubId);
 	}
 	
 	public void ShowHeyzApp()
 	{
+		loadAndroidNative();
+		obj.Call("ShowHeyzApp",lcHeyzapPubId);
 	}
 
 	#endregion 
@@ -115,10 +119,14 @@ public class AdsHandler
 
 	void InitializeChartboost()
 	{
+		loadAndroidNative();
+		obj.Call("InitializeChartboost",lcGPCbAppId,lcGPCbAppSig);
 	}
 
 	public void ShowChartboost()
 	{
+		loadAndroidNative();
+		obj.Call("ShowChartboost",lcGPCbAppId,lcGPCbAppSig);
 	}
 	
 	#endregion 
@@ -129,6 +137,8 @@ public class AdsHandler
 
 	public void InitializeAdmobBanner()
 	{	
+		banner = new BannerView(lcGPAdmobBanner,AdSize.Banner,AdPosition.Bottom);
+		banner.LoadAd(new AdRequest.Builder().Build());
 	}
 
 	#endregion 
@@ -137,14 +147,21 @@ public class AdsHandler
 
 	public void InitializeAdmobInterstitial()
 	{	
+		interstitial = new InterstitialAd(lcGPAdmobIntstl);
+		createAdRequest();
 	}
 	
 	public void ShowAdmobInterstitial()
 	{
+		if(interstitial.IsLoaded())
+		{
+			interstitial.Show();
+		}
 	}
 
 	void createAdRequest ()
 	{
+		interstitial.LoadAd(new AdRequest.Builder().Build());
 	}
 
 	#endregion 
@@ -175,10 +192,14 @@ public class AdsHandler
 
 	public void ShowLeadboltAlert()
 	{
+		loadAndroidNative();
+		obj.Call("ShowLeadboltAlert",lcGPLbAlert);
 	}
 
 	public void ShowLeadboltInterstitial()
 	{
+		loadAndroidNative();
+		obj.Call("ShowLeadboltInterstitial",lcGPLbIntstl);
 	}
 
 	public void CheckInstalledApp(string AppPackage)

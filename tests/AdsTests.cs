@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -15,20 +16,19 @@ public class AdsTests : GameTest
 	[Fact]
 	public void AdsControllerInitialisesOnceAndAlternatesOnItsScenes ()
 	{
-		bool[][] firstScene = { new[] { true, false }, new[] { true, true }, new[] { false, false }, new[] { true, false } };
-		foreach (bool[] flags in firstScene) {
+		for (int i = 0; i < 4; i++)
 			Visit (1);
-			Assert.Equal (flags, new[] { Ads.FirstSceneAdsFlag, Ads.FirstSceneAdsShuffle });
-		}
-		Assert.True (Ads.FirstTimeFlag);
-		Assert.Equal (1, Count ("LOAD ECLIPSE JAR FILE"));
-		Assert.DoesNotContain ("Error: Please add scene names", Output);
-		foreach (bool[] flags in firstScene) {
+		for (int i = 0; i < 4; i++)
 			Visit (9);
-			Assert.Equal (flags, new[] { Ads.LastSceneAdsFlag, Ads.LastSceneAdsShuffle });
-		}
 		Visit (2);
-		Assert.Equal (new[] { true, false, true, false }, new[] { Ads.FirstSceneAdsFlag, Ads.FirstSceneAdsShuffle, Ads.LastSceneAdsFlag, Ads.LastSceneAdsShuffle });
+		Assert.Equal (new[] {
+			"InitialzieHeyzap(YOUR_HEYZAP_PUBLISHER_ID)", "InitializeChartboost(YOUR_ANDROID_CHARTBOOST_APP_ID, YOUR_ANDROID_CHARTBOOST_APP_SIGNATURE)",
+			"AdMob: banner YOUR_ANDROID_ADMOB_BANNER_ID at the Bottom requested", "AdMob: interstitial YOUR_ANDROID_ADMOB_INTERSTITIAL_ID requested",
+			"ShowLeadboltInterstitial(YOUR_ANDROID_LEADBOLT_INTERSTITIAL_ID)", "ShowChartboost(YOUR_ANDROID_CHARTBOOST_APP_ID, YOUR_ANDROID_CHARTBOOST_APP_SIGNATURE)",
+			"AdMob: interstitial YOUR_ANDROID_ADMOB_INTERSTITIAL_ID requested", "ShowHeyzApp(YOUR_HEYZAP_PUBLISHER_ID)",
+			"AdMob: interstitial YOUR_ANDROID_ADMOB_INTERSTITIAL_ID shown", "ShowLeadboltAlert(YOUR_ANDROID_LEADBOLT_ALERT_ID)" },
+			Output.Split ('\n').Where (l => l.StartsWith ("AdMob") || l.StartsWith ("android")).Select (l => l.Replace ("android: com.plum.androidlib.AdsClass.", string.Empty).Trim ()));
+		Assert.DoesNotContain ("Error: Please add scene names", Output);
 		Start (1, "add ads AdsController");
 		Assert.Contains ("Error: Please add scene names", Output);
 	}

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Soomla.Store;
 using UnityEngine;
 using Xunit;
@@ -9,11 +8,6 @@ using Xunit;
 public class StoreTests : GameTest
 {
 	static readonly string[] Keys = { "REMOVEAD_LOCKED", "WAFFLES_LOCKED", "ADSON_LOCKED", "FLAVORS_LOCKED" };
-
-	static bool InterstitialShown ()
-	{
-		return (bool)typeof(StoreSound).GetField ("isToggle", BindingFlags.Instance | BindingFlags.NonPublic).GetValue (Part<StoreSound> ("StoreSound"));
-	}
 
 	[Fact]
 	public void StoreAsksForEachGoodAndUnlocksNothingUnpaid ()
@@ -45,13 +39,13 @@ public class StoreTests : GameTest
 	public void StoreShowsAnInterstitialOnlyWhileAdsAreNotRemoved ()
 	{
 		Start (10);
-		Assert.True (InterstitialShown ());
+		Assert.Contains ("android: com.plum.androidlib.AdsClass.ShowLeadboltInterstitial()", Output);
 		PlayerPrefsX.SetBool ("REMOVEAD_LOCKED", true);
 		Start (10);
-		Assert.True (InterstitialShown ());
+		Assert.Equal (2, Count ("ShowLeadboltInterstitial("));
 		PlayerPrefsX.SetBool ("REMOVEAD_LOCKED", false);
 		Start (10);
-		Assert.False (InterstitialShown ());
+		Assert.Equal (2, Count ("ShowLeadboltInterstitial("));
 	}
 
 	[Fact]
