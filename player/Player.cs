@@ -200,6 +200,8 @@ public static class Player
 			return Obj (value);
 		if (type == typeof(GameObject[]))
 			return list.Select (Obj).ToArray ();
+		if (typeof(Component).IsAssignableFrom (type))
+			return Obj (value).GetComponent (type);
 		return Convert.ChangeType (value, type, Invariant);
 	}
 

@@ -235,6 +235,7 @@ public class AdsHandler
 	
 	public void LogEventGoogleAnalytic(string eventName)
 	{
+		lcGoogleAnalytics.LogEvent("Event", eventName, eventName, 1);
 	}
 
 	#endregion 

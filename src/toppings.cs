@@ -161,7 +161,10 @@ public class toppings : MonoBehaviour {
 
     void DisableButtons()
     {
-       
+        for (int i = 0; i < buttons.transform.childCount; i++)
+        {
+            buttons.transform.GetChild(i).GetComponent<tk2dButton>().enabled = false;
+        }
     }
 
 	public void addSelectedItem(int pItemNumber)

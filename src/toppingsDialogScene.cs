@@ -451,6 +451,9 @@ public class toppingsDialogScene : MonoBehaviour {
 
 	private void EnableButtons()
 	{
+		for (int i = 0; i < GameManager.Instance.buttonsDressup.transform.childCount; i++) {
+			GameManager.Instance.buttonsDressup.transform.GetChild (i).GetComponent<tk2dButton> ().enabled = true;
+		}
 	}
 	private void DestroyMainObject()
 	{

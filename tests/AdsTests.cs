@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The ads controller, the cross-promotion panel and the analytics session.</summary>
+/// <summary>The ads controller, the cross-promotion panel with its analytics events, and the analytics session.</summary>
 public class AdsTests : GameTest
 {
 	static AdsHandler Ads { get { return AdsHandler.Instance; } }
@@ -56,7 +56,7 @@ public class AdsTests : GameTest
 	[Fact]
 	public void PromotionShowsTheFirstAppNotInstalledAndOpensItsPage ()
 	{
-		Start (11, "add promo AdsScript");
+		Start (11, "add ads AdsController", "add analytics GoogleAnalyticsV3", "set ads AdsController.GoogleAnalytics analytics", "add promo AdsScript");
 		Assert.Contains ("android: com.plum.androidlib.AdsClass.CheckInstalledApp(com.example.wrist.surgery)", Output);
 		Do ("send promo ShowAd eclipse");
 		Assert.Contains ("CheckInstalledApp(com.example.manicure.nailsalons)", Output);
@@ -65,7 +65,10 @@ public class AdsTests : GameTest
 		Assert.Null (Obj ("AdFirst"));
 		Do ("click AdSecond AdClicked 2", "wait 1.1");
 		Assert.Contains ("open https://play.google.com/store/apps/details?id=com.example.manicure.nailsalons", Output);
+		Assert.Contains ("Google Analytics: event Event / Promotion Manicure Salon", Output);
 		AssertAt (0, -22, "AdSecond");
+		Do ("send promo AdClicked 4");
+		Assert.Equal (1, Count ("Google Analytics: event"));
 		Do ("send promo ShowAd eclipse", "send promo ShowAd eclipse");
 		Assert.Contains ("CheckInstalledApp(com.example.nose.spa)", Output);
 		Assert.Equal (3, Count ("CheckInstalledApp("));

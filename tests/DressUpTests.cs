@@ -7,7 +7,7 @@ public class DressUpTests : GameTest
 {
 	static void Open (string categoryButton)
 	{
-		Start (11, "add dressup toppings", "add dialog toppingsDialogScene");
+		Start (11, "add dressup toppings", "add dialog toppingsDialogScene", "add buttons/categoryBtn tk2dButton", "add buttons/otherBtn tk2dButton");
 		Do ("click categoryBtn " + categoryButton, "wait 0.1");
 	}
 
@@ -28,11 +28,15 @@ public class DressUpTests : GameTest
 		AssertAt (-0.7f, 0.25f, "maskd_3");
 		AssertAt (0.533227f, -3.8f, "maskd_10");
 		Assert.All (items, i => Assert.Equal (0, i.transform.childCount));
+		Do ("click otherBtn BtnCloth", "wait 0.1");
+		Assert.Contains ("otherBtn's button is disabled", Output);
+		Assert.Null (Obj ("clothd_1"));
 		Do ("tap 0.533227 1.6");
 		Assert.Equal ("mask (2)", SpriteName ("MaskObject"));
 		Assert.Equal (2, GM.i_SelectedMask);
 		Assert.Equal (11, Level);
 		Assert.All (Items ("maskd_"), Assert.Null);
+		Assert.True (Enabled ("otherBtn") && Enabled ("categoryBtn"));
 	}
 
 	[Fact]
@@ -57,6 +61,8 @@ public class DressUpTests : GameTest
 		Assert.All (Items ("maskd_"), Assert.Null);
 		Assert.Equal (0, Obj ("dialog").transform.childCount);
 		Assert.Equal (1, Obj ("dialog").transform.localScale.x);
+		Do ("click otherBtn BtnCloth", "wait 0.1");
+		Assert.Equal ("clothd_1", SpriteName ("clothd_1"));
 	}
 
 	[Theory]
