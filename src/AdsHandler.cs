@@ -104,13 +104,15 @@ public class AdsHandler
 	void InitialzieHeyzap()
 	{
 		loadAndroidNative();
-		obj.Call("InitialzieHeyzap",lcHeyzapPubId);
+		if(obj != null)
+			obj.Call("InitialzieHeyzap",lcHeyzapPubId);
 	}
 	
 	public void ShowHeyzApp()
 	{
 		loadAndroidNative();
-		obj.Call("ShowHeyzApp",lcHeyzapPubId);
+		if(obj != null)
+			obj.Call("ShowHeyzApp",lcHeyzapPubId);
 	}
 
 	#endregion 
@@ -120,13 +122,15 @@ public class AdsHandler
 	void InitializeChartboost()
 	{
 		loadAndroidNative();
-		obj.Call("InitializeChartboost",lcGPCbAppId,lcGPCbAppSig);
+		if(obj != null)
+			obj.Call("InitializeChartboost",lcGPCbAppId,lcGPCbAppSig);
 	}
 
 	public void ShowChartboost()
 	{
 		loadAndroidNative();
-		obj.Call("ShowChartboost",lcGPCbAppId,lcGPCbAppSig);
+		if(obj != null)
+			obj.Call("ShowChartboost",lcGPCbAppId,lcGPCbAppSig);
 	}
 	
 	#endregion 
@@ -193,23 +197,29 @@ public class AdsHandler
 	public void ShowLeadboltAlert()
 	{
 		loadAndroidNative();
-		obj.Call("ShowLeadboltAlert",lcGPLbAlert);
+		if(obj != null)
+			obj.Call("ShowLeadboltAlert",lcGPLbAlert);
 	}
 
 	public void ShowLeadboltInterstitial()
 	{
 		loadAndroidNative();
-		obj.Call("ShowLeadboltInterstitial",lcGPLbIntstl);
+		if(obj != null)
+			obj.Call("ShowLeadboltInterstitial",lcGPLbIntstl);
 	}
 
 	public void CheckInstalledApp(string AppPackage)
 	{
 		loadAndroidNative();
-		obj.Call("CheckInstalledApp",AppPackage);
+		if(obj != null)
+			obj.Call("CheckInstalledApp",AppPackage);
 	}	
 	
 	public void loadAndroidNative()
 	{
+		// Only Android has the Java side; elsewhere obj stays null and the calls are skipped.
+		if(Application.platform != RuntimePlatform.Android)
+			return;
 		Debug.Log("LOAD ECLIPSE JAR FILE");
 		adTest = new AndroidJavaClass("com.plum.androidlib.AdsClass");
 		_adTestObj = adTest.CallStatic<AndroidJavaObject>("instance");

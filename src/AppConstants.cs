@@ -32,7 +32,7 @@ public class AppConstants: MonoBehaviour {
 	public const string FLURRY_UNLOCK_HAT = "flurry_lad_unlock_hat";
 	public const string FLURRY_UNLOCK_BANDAGE1 = "flurry_unlock_thumbbandages";
 	public const string FLURRY_UNLOCK_BANDAGE2 = "flurry_unlock_fingerbandages";
-	public const string FLURRY_UNLOCK_CHARACTER = "flurry_unlock_fingerbandages";
+	public const string FLURRY_UNLOCK_CHARACTER = "flurry_unlock_character";
 	// flurry constants
 	public const string FLURRY_MOREFUN = "MoreFun";
 	public const string FLURRY_CAPTURE = "Capture";

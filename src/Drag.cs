@@ -107,7 +107,7 @@ public class Drag : MonoBehaviour
 			// bounds.
 			if(curPosition.x <-2.788314f)
 			{
-				gameObject.transform.position=new Vector2(-2.943385f, -0.08863045f);
+				gameObject.transform.position=new Vector2(-2.788314f, -0.08863045f);
 			}
 			else if(curPosition.x > 1.287836f)
 			{
@@ -167,6 +167,7 @@ public class Drag : MonoBehaviour
 			iTween.Resume(GameObject.Find("mixer"));
 			CancelInvoke("mixerSOund");
 			GameObject.Find("GRINDER").audio.Stop();
+			GameObject.Find("SPARKLE (2)").audio.Stop();
 		}
 
 		if(gameObject == GameObject.Find("spoon"))
@@ -185,6 +186,15 @@ public class Drag : MonoBehaviour
 
     }
 
+
+	/// <summary>
+	/// A script destroyed while its item is held (dropped on its target) gets no OnMouseUp, so the
+	/// cursor is shown again here.
+	/// </summary>
+	void OnDestroy()
+	{
+		Screen.showCursor = true;
+	}
 
 	/// <summary>
 	/// Alpha keeps growing past 1. Up to 1.1 the first mix sprite shows. From 2.1 the third one
@@ -222,13 +232,13 @@ public class Drag : MonoBehaviour
 		if(alphaValue >=3.1f )
 		{
 			patchCount=3;
-			GameObject.Find("SPARKLE (2)").audio.Play();
+			if(!GameObject.Find("SPARKLE (2)").audio.isPlaying)
+				GameObject.Find("SPARKLE (2)").audio.Play();
 			GameObject.Find("mixFlavour").GetComponent<tk2dSprite>().SetSprite(GameManager.Instance.selectedFlavor+"Mix"+patchCount);
 			GameObject.Find("nextBtn").GetComponent<tk2dButton>().enabled=true;
 			GameObject.Find("nextBtn").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f,1f);
 			GameObject.Find("mixer").GetComponent<tk2dSprite>().color=new Color(1f, 1f, 1f,0f);
 			GameObject.Find("mixer").transform.position = new Vector2(-8.65628f, -0.08863045f);
-			GameObject.Find("SPARKLE (2)").audio.Stop();
 		}
 	}
 

@@ -34,6 +34,7 @@ public class FSCMainScript : MonoBehaviour
 
     void Start()
     {
+        instance = this;
         // Sorting order 13 puts the stars above sprites with a lower order.
         GameObject.Find("stars").particleSystem.renderer.sortingOrder = 13;
 		
@@ -85,7 +86,8 @@ public class FSCMainScript : MonoBehaviour
     {
         Debug.Log("hello");
 		AdsHandler.Instance.loadAndroidNative();
-		AdsHandler.Instance.obj.Call("isNetworkOnline");
+		if(AdsHandler.Instance.obj != null)
+			AdsHandler.Instance.obj.Call("isNetworkOnline");
 		GSSdk.Instance.LogScreen("facebook button click"); 
     }
 
@@ -127,8 +129,8 @@ public class FSCMainScript : MonoBehaviour
         if (FB.IsLoggedIn)
         {
             StartCoroutine(TakeScreenshot());
-			AdsHandler.Instance.obj.Call("showWaitDialog");
-            enableButtons();
+			if(AdsHandler.Instance.obj != null)
+				AdsHandler.Instance.obj.Call("showWaitDialog");
         }
         else
         {
@@ -151,6 +153,8 @@ public class FSCMainScript : MonoBehaviour
         tex.Apply();
 
         byte[] screenshot = tex.EncodeToPNG();
+        Destroy(tex);
+        enableButtons();
 
         var wwwForm = new WWWForm();
         wwwForm.AddBinaryData("image", screenshot, "InteractiveConsole.png");
@@ -163,7 +167,8 @@ public class FSCMainScript : MonoBehaviour
 
     void Callback(FBResult result)
     {
-		AdsHandler.Instance.obj.Call("hideWaitDialog");
+		if(AdsHandler.Instance.obj != null)
+			AdsHandler.Instance.obj.Call("hideWaitDialog");
         // This logs out after every post, failed or not, so each share logs in again.
         CallFBLogout();
         if (result.Error != null)
@@ -174,7 +179,8 @@ public class FSCMainScript : MonoBehaviour
         {
             Debug.Log("Success Response:\n" + result.Text);
 			
-			AdsHandler.Instance.obj.Call("showToast","Photo posted successfully !");
+			if(AdsHandler.Instance.obj != null)
+				AdsHandler.Instance.obj.Call("showToast","Photo posted successfully !");
 			GSSdk.Instance.LogScreen("posted successfuly"); 
 			
         }
@@ -209,7 +215,8 @@ public class FSCMainScript : MonoBehaviour
         Debug.Log("hello");
 		disableButtons();
 		AdsHandler.Instance.loadAndroidNative();
-		AdsHandler.Instance.obj.Call("showProgressDialog");
+		if(AdsHandler.Instance.obj != null)
+			AdsHandler.Instance.obj.Call("showProgressDialog");
 		
 		string imageName = "screenshot.png";
 		
@@ -226,10 +233,12 @@ public class FSCMainScript : MonoBehaviour
 	{
 		Debug.Log("call back  of capture screenshot");
 		AdsHandler.Instance.loadAndroidNative();
-		AdsHandler.Instance.obj.Call("savePhoto",Application.persistentDataPath);
+		if(AdsHandler.Instance.obj != null)
+			AdsHandler.Instance.obj.Call("savePhoto",Application.persistentDataPath);
 		
 		AdsHandler.Instance.loadAndroidNative();
-		AdsHandler.Instance.obj.Call("showToast","Wallpaper personalized successfully !");
+		if(AdsHandler.Instance.obj != null)
+			AdsHandler.Instance.obj.Call("showToast","Wallpaper personalized successfully !");
 		
 		enableButtons();
 	}

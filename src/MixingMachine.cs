@@ -104,7 +104,7 @@ public class MixingMachine : MonoBehaviour
 		
 		GameObject.Find("machineBtn").GetComponent<tk2dButton>().enabled = true;
 		GameManager.Instance.blinkFunc(GameObject.Find("machineBtn"));
-		iTween.MoveTo(GameObject.Find("machineCover"),iTween.Hash("y",1.363296f,"easeType",iTween.EaseType.easeInOutElastic,"time",1.0f,"onComplete","islocal","true",string.Empty,
+		iTween.MoveTo(GameObject.Find("machineCover"),iTween.Hash("y",1.363296f,"easeType",iTween.EaseType.easeInOutElastic,"time",1.0f,"onComplete",string.Empty,"islocal",true,
 																	"oncompletetarget",gameObject));
 	}
 	
@@ -131,12 +131,11 @@ public class MixingMachine : MonoBehaviour
 				GameObject.Find("GRINDER").audio.Stop();
 				iTween.Stop(GameObject.Find("machine"));
 				iTween.Stop(GameObject.Find("machineCover"));
-				StopCoroutine(FlavourAnim());
 				GameObject.Find("flavourAnim").GetComponent<tk2dSprite>().SetSprite(GameManager.Instance.selectedFlavor+"Animation"+flavorAnimCount);
 				iTween.Pause(GameObject.Find("progressBarAnim"));
 				GameObject.Find("nextBtn").GetComponent<tk2dButton>().enabled = true;
 				GameObject.Find("nextBtn").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
-				break;
+				yield break;
 			case 2:
 				GameObject.Find("flavourAnim").GetComponent<tk2dSprite>().SetSprite(GameManager.Instance.selectedFlavor+"Animation"+flavorAnimCount);
 				flavorAnimCount--;

@@ -14,7 +14,7 @@ public class RandomParticles : MonoBehaviour {
 
 	public static void setRandomColorParticle(GameObject particleObj){
 
-		int randomValue = UnityEngine.Random.Range(1,8);
+		int randomValue = UnityEngine.Random.Range(1,11);
 		Debug.Log("random value:"+randomValue);
 		switch(randomValue){
 			case 1: particleObj.renderer.material.color = new Color(255,0,0);

@@ -6,7 +6,7 @@ public class StoreSound : MonoBehaviour
 	GameObject sprBlink;
 	GameObject sprStarsParticle;
 	int sceneNo;
-	bool isToggle;
+	static bool isToggle;
 	// Use this for initialization
 	void Start ()
 	{

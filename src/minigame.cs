@@ -28,8 +28,8 @@ public class minigame : MonoBehaviour {
       
     void adOnCompleted()
     {
-        iTween.MoveTo(GameObject.Find("addOnTitle"), iTween.Hash("y", -11.37f, "easeType", iTween.EaseType.easeInOutElastic, "time", 1f, "onComplete","islocal",true, "", "oncompletetarget", transform.gameObject));
-        iTween.MoveTo(GameObject.Find("addOn"), iTween.Hash("y", -11.37f, "easeType", iTween.EaseType.easeInOutElastic, "time", 1f, "onComplete","islocal",true, "", "oncompletetarget", transform.gameObject));
+        iTween.MoveTo(GameObject.Find("addOnTitle"), iTween.Hash("y", -11.37f, "easeType", iTween.EaseType.easeInOutElastic, "time", 1f, "onComplete", "", "islocal",true, "oncompletetarget", transform.gameObject));
+        iTween.MoveTo(GameObject.Find("addOn"), iTween.Hash("y", -11.37f, "easeType", iTween.EaseType.easeInOutElastic, "time", 1f, "onComplete", "", "islocal",true, "oncompletetarget", transform.gameObject));
         
         GameObject.Find("backBtn").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("tofeesBtn").GetComponent<tk2dButton>().enabled = true;

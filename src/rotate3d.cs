@@ -11,13 +11,11 @@ public class rotate3d : MonoBehaviour
 		bobSpeed = 1;
 		bobHeight = 0.5f;
 		
-		gameObject.transform.localPosition = new Vector3(0, Mathf.Sin(Time.time*bobSpeed)*bobHeight, 0);  
-		
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
-	
+		gameObject.transform.localPosition = new Vector3(0, Mathf.Sin(Time.time*bobSpeed)*bobHeight, 0);  
 	}
 }

@@ -34,6 +34,22 @@ public class AdsTests : GameTest
 	}
 
 	[Fact]
+	public void OffAndroidTheAdsAndTheFinalScreenRunWithoutTheJavaSide ()
+	{
+		Application.platform = RuntimePlatform.OSXEditor;
+		Visit (1);
+		Visit (1);
+		Assert.True (Ads.FirstTimeFlag);
+		Assert.Equal (new[] { true, true }, new[] { Ads.FirstSceneAdsFlag, Ads.FirstSceneAdsShuffle });
+		Assert.Contains ("AdMob: interstitial YOUR_ANDROID_ADMOB_INTERSTITIAL_ID requested", Output);
+		Start (9);
+		Do ("click Btn_facebook FacebookButtonUp", "send FSCMainScript CallFBInit", "click Btn_camera CaptureButtonUp", "send FSCMainScript screenShotCapture");
+		Assert.True (Obj ("buttons").activeSelf);
+		Assert.DoesNotContain ("android:", Output);
+		Assert.DoesNotContain ("Exception", Output);
+	}
+
+	[Fact]
 	public void ManualAdCallsAlternate ()
 	{
 		bool[][] steps = { new[] { true, false }, new[] { true, true }, new[] { false, false } };

@@ -49,7 +49,7 @@ public class BehaviourTests : GameTest
 	public void PlacementScriptsPlaceHideAdoptAndKeep ()
 	{
 		Start (11, "add bob rotate3d", "add pointer PointerInisible", "add plate destroyer", "add doctor Doctorprepration");
-		Assert.Equal (Mathf.Sin (Engine.FrameTime) * 0.5f, Obj ("bob").transform.localPosition.y, 4);
+		Assert.Equal (Mathf.Sin (Time.time) * 0.5f, Obj ("bob").transform.localPosition.y, 4);
 		Assert.False (Obj ("pointer").activeSelf);
 		Do ("set candy transform.localScale 0.3,0.3", "collide plate candy");
 		Assert.Equal (Obj ("plate").transform, Obj ("candy").transform.parent);

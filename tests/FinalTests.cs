@@ -15,6 +15,7 @@ public class FinalTests : GameTest
 		GM.faceSelectedno = "5";
 		GM.initialPosFinalCookie = new Vector3 (1, 2, 0);
 		Start (9);
+		Assert.Same (Part<FSCMainScript> ("FSCMainScript"), FSCMainScript.Instance);
 		Assert.Equal ("2Anim4", SpriteName ("iceCreamFlavor"));
 		Assert.Equal ("cookie2", SpriteName ("cookieObj"));
 		Assert.Equal ("face5", SpriteName ("faceObj"));

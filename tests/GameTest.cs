@@ -26,8 +26,10 @@ public abstract class GameTest : IDisposable
 		Engine.LevelLoader = Levels.Fill;
 		Engine.Reset ();
 		PlayerPrefs.DeleteAll ();
-		foreach (Type t in new[] { typeof(GameManager), typeof(AdsHandler), typeof(GSSdk) })
+		foreach (Type t in new[] { typeof(GameManager), typeof(AdsHandler), typeof(GSSdk), typeof(FSCMainScript) })
 			t.GetField ("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue (null, null);
+		typeof(StoreSound).GetField ("isToggle", BindingFlags.Static | BindingFlags.NonPublic).SetValue (null, false);
+		Application.platform = RuntimePlatform.Android;
 		foreach (FieldInfo f in typeof(StoreEvents).GetFields ())
 			f.SetValue (null, null);
 		SoomlaStore.goods = new VirtualGood[0];

@@ -74,6 +74,7 @@ public class HelperTests : GameTest
 	[Fact]
 	public void TestingSdkTakesTheEditorBranch ()
 	{
+		Application.platform = RuntimePlatform.OSXEditor;
 		TestingSDK.showProgressDialog ();
 		TestingSDK.hideProgressDialog ();
 		TestingSDK.showLeadBoltInter ();

@@ -79,11 +79,12 @@ public class MakingTests : GameTest
 	[Fact]
 	public void MiniGameCatchesCandiesUntilTheBarIsFull ()
 	{
-		Start (5);
+		Start (5, "add titles/addOnTitle tk2dSprite", "set titles transform.position 0,1");
 		Assert.False (Enabled ("buntyBtn") || Enabled ("tofeesBtn") || Enabled ("backBtn"));
 		Do ("wait 2.1");
 		Assert.True (Enabled ("buntyBtn") && Enabled ("tofeesBtn") && Enabled ("backBtn"));
 		Do ("wait 2");
+		AssertAt (0, -10.37f, "addOnTitle");
 		Assert.Contains (new Vector3 (0, 3.66f), Engine.objects.Where (o => o.name.EndsWith ("(Clone)")).Select (o => o.transform.position));
 		Do ("click buntyBtn buntiesBowlPressed");
 		Assert.False (Enabled ("buntyBtn"));

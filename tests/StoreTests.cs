@@ -36,16 +36,17 @@ public class StoreTests : GameTest
 	}
 
 	[Fact]
-	public void StoreShowsAnInterstitialOnlyWhileAdsAreNotRemoved ()
+	public void StoreAlternatesInterstitialAndAlertOnlyWhileAdsAreNotRemoved ()
 	{
 		Start (10);
 		Assert.Contains ("android: com.plum.androidlib.AdsClass.ShowLeadboltInterstitial()", Output);
 		PlayerPrefsX.SetBool ("REMOVEAD_LOCKED", true);
 		Start (10);
-		Assert.Equal (2, Count ("ShowLeadboltInterstitial("));
+		Assert.Equal (1, Count ("ShowLeadboltInterstitial("));
+		Assert.Equal (1, Count ("ShowLeadboltAlert("));
 		PlayerPrefsX.SetBool ("REMOVEAD_LOCKED", false);
 		Start (10);
-		Assert.Equal (2, Count ("ShowLeadboltInterstitial("));
+		Assert.Equal (2, Count ("AdsClass.ShowLeadbolt"));
 	}
 
 	[Fact]

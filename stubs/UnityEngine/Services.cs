@@ -10,7 +10,7 @@ using System.Linq;
 namespace UnityEngine
 {
 	public enum KeyCode { Escape }
-	public enum RuntimePlatform { OSXEditor }
+	public enum RuntimePlatform { OSXEditor, Android }
 	public enum TextureFormat { RGB24 }
 
 	public sealed class WaitForSeconds
@@ -78,7 +78,8 @@ namespace UnityEngine
 
 		public static int loadedLevel { get; internal set; }
 		public static string loadedLevelName { get; internal set; } = string.Empty;
-		public static RuntimePlatform platform { get { return RuntimePlatform.OSXEditor; } }
+		/// <summary>The player stands for an Android device; a host may set another platform.</summary>
+		public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
 
 		public static void LoadLevel (int index) { Engine.LoadLevel (index); }
 		public static void OpenURL (string url) { Console.WriteLine ("open " + url); }
@@ -192,11 +193,18 @@ namespace UnityEngine
 		public void AddBinaryData (string fieldName, byte[] contents, string fileName) { files.Add (new KeyValuePair<string, byte[]> (fieldName, contents)); }
 	}
 
-	/// <summary>The device's Java side is not here: a call is printed, and nothing answers back by itself.</summary>
+	/// <summary>The device's Java side is not here: a call is printed, and nothing answers back by itself.
+	/// Off Android there is no Java side, and making an object throws, as the engine's does.</summary>
 	public class AndroidJavaObject
 	{
 		readonly string className;
-		public AndroidJavaObject (string className) { this.className = className; }
+
+		public AndroidJavaObject (string className)
+		{
+			if (Application.platform != RuntimePlatform.Android)
+				throw new Exception ("JNI: no Java side off Android");
+			this.className = className;
+		}
 
 		public void Call (string methodName, params object[] args)
 		{
