@@ -29,7 +29,7 @@ public class IC_Mainmenu : MonoBehaviour
 				buttonsDisabled();
 				GameObject.Find("blacksheet").renderer.enabled = false;
 				GameObject.Find("quitDialog").transform.position = new Vector3 (-7.818308f, 0.1365304f, 10);
-				((GameObject.Find("stars1").particleSystem)).renderer.sortingOrder = 13;
+				GameObject.Find("stars1").particleSystem.renderer.sortingOrder = 13;
 				birdAnim();
          StartCoroutine(ShowRateUsDialog());
         }

@@ -38,7 +38,7 @@ public class IC_SelectionFlavor : MonoBehaviour
 		iTween.ScaleTo(GameObject.Find("leftCabinet"),iTween.Hash("x",0.2,"oncomplete",string.Empty,"oncompletetarget",gameObject));
 	}
 	void cabinetAnimCompleted(){
-		(GameObject.Find("stars").particleSystem).renderer.sortingOrder = 13;
+		GameObject.Find("stars").particleSystem.renderer.sortingOrder = 13;
 		GameObject.Find("choclate").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("banana").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("mango").GetComponent<tk2dButton>().enabled = true;

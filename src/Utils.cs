@@ -76,11 +76,7 @@ public class Utils
 	
 	public static void changeSpriteColor(tk2dSprite sprite, float rValue, float gValue, float bValue)
 	{
-		float Rvalue = rValue/ 255.0f;
-		float Gvalue = gValue/ 255.0f;
-		float Bvalue = bValue/ 255.0f;
-		
-		sprite.color = new Color(Rvalue, Gvalue, Bvalue);
+		sprite.color = new Color(rValue/ 255.0f, gValue/ 255.0f, bValue/ 255.0f);
 	}
 	
 	public static void unlocksethoscope()

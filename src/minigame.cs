@@ -47,9 +47,7 @@ public class minigame : MonoBehaviour {
         if (isGameStarted)
         {
             GameObject allCandies = candies[Random.Range(0, candies.Length)];
-            var spawPos = new Vector3(transform.position.x, 3.66f);
-            var spanRotate = Quaternion.identity;
-            Instantiate(allCandies, spawPos, spanRotate);
+            Instantiate(allCandies, new Vector3(transform.position.x, 3.66f), Quaternion.identity);
            
         }
 

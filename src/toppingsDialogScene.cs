@@ -42,7 +42,7 @@ public class toppingsDialogScene : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		Debug.Log ("HERE");
-		GameManager.Instance.buttonsDressup = GameObject.Find ("buttons") as GameObject;
+		GameManager.Instance.buttonsDressup = GameObject.Find ("buttons");
 		mainScript = new toppings ();
 	}
 
