@@ -6,19 +6,19 @@ using UnityEngine;
 public class AdsScript : MonoBehaviour
 {
 	
-	private ArrayList myList = new ArrayList();
-	private ArrayList myStatus = new ArrayList();
+	private ArrayList appPackages = new ArrayList();
+	private ArrayList appsInstalled = new ArrayList();
 
 	// Use this for initialization
 	void Start()
 	{
-		myList.Add("com.example.wrist.surgery");
-		myList.Add("com.example.manicure.nailsalons");
-		myList.Add("com.example.nose.spa");
+		appPackages.Add("com.example.wrist.surgery");
+		appPackages.Add("com.example.manicure.nailsalons");
+		appPackages.Add("com.example.nose.spa");
 		
-		myStatus.Add(false);
-		myStatus.Add(false);
-		myStatus.Add(false);
+		appsInstalled.Add(false);
+		appsInstalled.Add(false);
+		appsInstalled.Add(false);
 		
 		ShowAd("unity");
 	}
@@ -27,7 +27,7 @@ public class AdsScript : MonoBehaviour
 	{
 		if(status.Equals("eclipse"))
 		{
-			myStatus[AdsHandler.Instance.ShowAdCounter-1] = true;
+			appsInstalled[AdsHandler.Instance.ShowAdCounter-1] = true;
 		}
 		
 		if(allAppsInstalled() == false)
@@ -39,9 +39,9 @@ public class AdsScript : MonoBehaviour
 			
 			AdsHandler.Instance.ShowAdCounter++;
 			
-		if(AdsHandler.Instance.ShowAdCounter <= myList.Count)
+		if(AdsHandler.Instance.ShowAdCounter <= appPackages.Count)
 		{
-				AdsHandler.Instance.CheckInstalledApp(myList[AdsHandler.Instance.ShowAdCounter-1].ToString());
+				AdsHandler.Instance.CheckInstalledApp(appPackages[AdsHandler.Instance.ShowAdCounter-1].ToString());
 		}
 		}
 	}
@@ -49,9 +49,9 @@ public class AdsScript : MonoBehaviour
 	public bool allAppsInstalled()
 	{
 		bool isAllInstalled = true;
-		for(int i = 0; i < myStatus.Count; i++)
+		for(int i = 0; i < appsInstalled.Count; i++)
 		{
-			if((bool)myStatus[i] == false)
+			if((bool)appsInstalled[i] == false)
 			{
 				isAllInstalled = false;
 				break;

@@ -5,7 +5,7 @@ public class IC_SelectionScene : MonoBehaviour
 
 	
 	bool iscameraSelected;
-	float cameraCout, cameraPosCountX, cameraPosCountY;
+	float cameraZoom, cameraPosCountX, cameraPosCountY;
 		void Start ()
 		{
 				GSSdk.Instance.LogScreen("selection scene");
@@ -14,7 +14,7 @@ public class IC_SelectionScene : MonoBehaviour
 					GSSdk.Instance.ShowSequence(1);
 				}
 				GameObject.Find ("sprDarkLayer").GetComponent<tk2dSprite>().color = new Color (1, 1, 1, 0);
-				cameraCout = 1;
+				cameraZoom = 1;
 				cameraPosCountX = 0;
 				cameraPosCountY = 0;
 				GameManager.Instance.sceneNo = 0;
@@ -41,11 +41,11 @@ public class IC_SelectionScene : MonoBehaviour
 		}
 	
 	void CheckCameraMovement(){
-		cameraCout+=0.01f;
-		if(cameraCout>=2.4f){
+		cameraZoom+=0.01f;
+		if(cameraZoom>=2.4f){
 				CancelInvoke("CheckCameraMovement");
 				Application.LoadLevel(3);
 		}
-		GameObject.Find ("tk2dCamera").GetComponent<tk2dCamera>().ZoomFactor=cameraCout;
+		GameObject.Find ("tk2dCamera").GetComponent<tk2dCamera>().ZoomFactor=cameraZoom;
 	}
 }

@@ -13,7 +13,7 @@ public class IC_Splash : MonoBehaviour
 	
 	}
 
-	private void animationCompleted (tk2dSpriteAnimator obj1, tk2dSpriteAnimationClip obj2)
+	private void animationCompleted (tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 		Application.LoadLevel (1);
 	}

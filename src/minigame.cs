@@ -46,8 +46,8 @@ public class minigame : MonoBehaviour {
 
         if (isGameStarted)
         {
-            GameObject allCandies = candies[Random.Range(0, candies.Length)];
-            Instantiate(allCandies, new Vector3(transform.position.x, 3.66f), Quaternion.identity);
+            GameObject candy = candies[Random.Range(0, candies.Length)];
+            Instantiate(candy, new Vector3(transform.position.x, 3.66f), Quaternion.identity);
            
         }
 

@@ -37,7 +37,7 @@ public class toppingsDialogScene : MonoBehaviour {
 	GameObject BtnSideorder;
 	GameObject Btntooping;
 
-	private GameObject gm;
+	private GameObject itemGO;
 
 	// Use this for initialization
 	void Start () {
@@ -336,13 +336,13 @@ public class toppingsDialogScene : MonoBehaviour {
 
 		for (int i=1; i<=(rows*cols); i++, numberofElements++) {
 			
-			gm = new GameObject (gameObjName+i);
-			gm.transform.parent = gameObject.transform;
+			itemGO = new GameObject (gameObjName+i);
+			itemGO.transform.parent = gameObject.transform;
 			
-			tk2dSprite spriteImage = gm.AddComponent<tk2dSprite> ();
+			tk2dSprite spriteImage = itemGO.AddComponent<tk2dSprite> ();
 			
 			// Dialogbtn has been used to call event of dialog box
-			btnScriptAdd = (Dialogbtn) gm.AddComponent ("Dialogbtn");
+			btnScriptAdd = (Dialogbtn) itemGO.AddComponent ("Dialogbtn");
 			// i is 1-based, is passed back to clickOnItem as num, and builds the same prefs keys.
 			btnScriptAdd.nameOfParent=i;
 			
@@ -363,7 +363,7 @@ public class toppingsDialogScene : MonoBehaviour {
 				// what a click does. Only the two bandage categories draw locks.
 				if(PlayerPrefsX.GetBool ("BANDAGE_"+i+"_LOCKED", true)){
 					GameObject lockGO= new GameObject("lock");
-					lockGO.transform.parent=gm.transform;
+					lockGO.transform.parent=itemGO.transform;
 					
 					tk2dSprite spriteimg=lockGO.AddComponent<tk2dSprite>();
 					spriteimg.Collection=collection;
@@ -383,7 +383,7 @@ public class toppingsDialogScene : MonoBehaviour {
 			else if (GameManager.Instance.s_DialogObjectName.Equals ("fingerbandages")) {
 				if(PlayerPrefsX.GetBool ("FINGERBANDAGE_"+i+"_LOCKED", true)){
 					GameObject lockGO= new GameObject("lock");
-					lockGO.transform.parent=gm.transform;
+					lockGO.transform.parent=itemGO.transform;
 					
 					tk2dSprite spriteimg=lockGO.AddComponent<tk2dSprite>();
 					spriteimg.Collection=collection;
@@ -401,8 +401,8 @@ public class toppingsDialogScene : MonoBehaviour {
 		}
 		// Every cell is spaced by the first item's bounds, so thumbnails are expected to share one
 		// size. If rows*cols is zero the list is empty and this index throws.
-		float xTemp = ((tk2dSprite) ItemList [0]).GetBounds ().size.x;
-		float yTemp = ((tk2dSprite) ItemList [0]).GetBounds ().size.y;
+		float itemWidth = ((tk2dSprite) ItemList [0]).GetBounds ().size.x;
+		float itemHeight = ((tk2dSprite) ItemList [0]).GetBounds ().size.y;
 		
 		// Cell (r, c) sits at x = startX + c*(w + horPad) and y = startY - r*(h + verPad). For
 		// Mask with w = 1, the second column is at -0.7 + 1 + 0.233227 = 0.533227.
@@ -412,7 +412,7 @@ public class toppingsDialogScene : MonoBehaviour {
 			for(int c =0; c<cols;c++) {
 				if(r * cols +c < numberofElements) {
 					((tk2dSprite)ItemList[(r*cols)+c]).transform.position = new Vector3(xIncrement, startY);
-					xIncrement+=(xTemp + horPad);
+					xIncrement+=(itemWidth + horPad);
 				} else {
 					itemsFinished = true;
 					break;
@@ -421,7 +421,7 @@ public class toppingsDialogScene : MonoBehaviour {
 			if(itemsFinished){
 				break;
 			}
-			startY-= (yTemp + verPad);
+			startY-= (itemHeight + verPad);
 		}	
 		
 		gameObject.transform.Translate (new Vector3 (0, 0, 0));
